@@ -1,0 +1,48 @@
+using System;
+using System.Windows.Forms;
+using System.Runtime.InteropServices;
+using LSDataWrapper;
+
+public class LSMessageFilter : IMessageFilter,System.IDisposable
+{
+    private APMPGUI.GUIDlgCryptAby FOwner;
+
+    unsafe private TLSStringList *m_pDropStringList;
+    unsafe private TLSOwner *m_pLSOwner;
+
+    /// <summary>
+    /// Destructor.
+    /// </summary>
+    unsafe private void _LSMessageFilter_Destructor()
+    {
+      // dropping dropfiles
+      if(m_pDropStringList!=null)
+         LSDataWrapper.Module.LSStringList_Dispose(m_pDropStringList);
+      // Nulling the pointer after release makes a repeated Dispose skip the native call instead of
+      // freeing the list twice.
+      m_pDropStringList=null;
+
+      if(m_pLSOwner!=null)
+         LSDataWrapper.Module.LSOwner_Dispose(m_pLSOwner);
+      m_pLSOwner=null;
+    }
+
+    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+    {
+        // Native resources are released only on the disposing path; a false argument frees
+        // nothing.
+        if(disposing)
+        {
+         _LSMessageFilter_Destructor();
+        }
+    }
+
+    /// <summary>
+    /// Release resources
+    /// </summary>
+    public void Dispose()
+    {
+        Dispose(true);
+        System.GC.SuppressFinalize(this);
+    }
+}
