@@ -10,6 +10,25 @@ public class LSMessageFilter : IMessageFilter,System.IDisposable
     unsafe private TLSStringList *m_pDropStringList;
     unsafe private TLSOwner *m_pLSOwner;
 
+    unsafe public LSMessageFilter(TLSOwner *pLSOwner, APMPGUI.GUIDlgCryptAby aOwner)
+    {
+      m_pLSOwner=pLSOwner;
+      if(m_pLSOwner!=null)
+         Module1.RetainOwner(m_pLSOwner);
+      FOwner=aOwner;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    public virtual bool PreFilterMessage(ref Message m)
+    {
+      if(m.Msg==2035)
+      {
+         FOwner.DoShowNormal();
+         return true;
+      }
+      return false;
+    }
+
     /// <summary>
     /// Destructor.
     /// </summary>
