@@ -6,6 +6,11 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Windows.Forms;
 
+public class tag_TABYWipeInternetItem
+{
+    public long pAPMWipeInternetSettings;
+}
+
 public class TABYWipeInternetItem : tag_TABYWipeInternetItem, IDisposable
 {
     private unsafe void ReleaseSettings()
