@@ -3,6 +3,8 @@ using System.Windows.Forms;
 using APMPGUI;
 using Xunit;
 
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 public class FilterTests
 {
     private unsafe delegate IMessageFilter MakeFilter(TLSOwner* pOwner);
