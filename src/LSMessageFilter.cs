@@ -32,7 +32,7 @@ public class LSMessageFilter : IMessageFilter,System.IDisposable
     /// <summary>
     /// Destructor.
     /// </summary>
-    unsafe private void _LSMessageFilter_Destructor()
+    unsafe private void FreeNativeResources()
     {
       // dropping dropfiles
       if(m_pDropStringList!=null)
@@ -52,7 +52,7 @@ public class LSMessageFilter : IMessageFilter,System.IDisposable
         // nothing.
         if(disposing)
         {
-         _LSMessageFilter_Destructor();
+         FreeNativeResources();
         }
     }
 
