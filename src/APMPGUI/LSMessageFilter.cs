@@ -41,12 +41,10 @@ namespace APMPGUI
                 handled = true;
                 FOwner.DoShowNormal();
             }
-            bool result = handled;
-            return result;
+            return handled;
         }
 
-        protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
- bool disposing)
+        protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
         {
             if (disposing)
             {
